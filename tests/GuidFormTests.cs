@@ -1,0 +1,88 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using GuidTools;
+using Xunit;
+
+namespace GuidTools.Tests
+{
+	// 視窗測試：經由控制項操作
+	public class GuidFormTests : IDisposable
+	{
+		private readonly GuidForm form = new GuidForm();
+
+		public GuidFormTests() {
+			form.Show();
+		}
+
+		public void Dispose() {
+			form.Dispose();
+		}
+
+		private T Get<T>( string name ) where T : Control {
+			return (T)form.Controls[name];
+		}
+
+		private string Text( string name ) {
+			return form.Controls[name].Text;
+		}
+
+		// 呼叫受保護的事件方法
+		private static void Raise( Control control, string method, EventArgs e ) {
+			control.GetType().GetMethod( method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null ).Invoke( control, new object[] { e } );
+		}
+
+		private string Format() {
+			return ((GuidForm.ComboItem)Get<ComboBox>( "cboFormat" ).SelectedItem).Value;
+		}
+
+		[Fact]
+		public void StartShowsFormatsGuidAndVersion() {
+			ComboBox cbo = Get<ComboBox>( "cboFormat" );
+			Assert.Equal( 4, cbo.Items.Count );
+			Assert.Equal( 0, cbo.SelectedIndex );
+			Guid.ParseExact( Text( "txtShow" ), Format() );
+			Assert.Equal( "1", Text( "txtCount" ) );
+
+			Assembly program = typeof( GuidForm ).Assembly;
+			string configuration = program.GetCustomAttribute<AssemblyConfigurationAttribute>().Configuration;
+			string version = program.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+			Assert.StartsWith( configuration, Text( "lblDescription" ) );
+			Assert.EndsWith( new Version( version ).ToString(), Text( "lblDescription" ) );
+		}
+
+		[Fact]
+		public void ClipboardButtonMakesNewGuidAndCopiesIt() {
+			string before = Text( "txtShow" );
+			Get<Button>( "btnClipboard" ).PerformClick();
+			Assert.NotEqual( before, Text( "txtShow" ) );
+			Guid.ParseExact( Text( "txtShow" ), Format() );
+			Assert.Equal( Text( "txtShow" ), Clipboard.GetText() );
+		}
+
+		[Fact]
+		public void CreateButtonCopiesShownText() {
+			Clipboard.SetText( "-" );
+			Get<Button>( "btnCreate" ).PerformClick();
+			Assert.Equal( Text( "txtShow" ), Clipboard.GetText() );
+		}
+
+		[Fact]
+		public void UppercaseFollowsCheckBox() {
+			CheckBox chk = Get<CheckBox>( "chkUppercase" );
+			chk.Checked = true;
+			Assert.Equal( Text( "txtShow" ).ToUpperInvariant(), Text( "txtShow" ) );
+			Assert.NotEqual( Text( "txtShow" ).ToLowerInvariant(), Text( "txtShow" ) );
+			chk.Checked = false;
+			Assert.Equal( Text( "txtShow" ).ToLowerInvariant(), Text( "txtShow" ) );
+		}
+
+		[Fact]
+		public void CtrlASelectsAll() {
+			TextBox txt = Get<TextBox>( "txtShow" );
+			txt.Select( 0, 0 );
+			Raise( txt, "OnKeyDown", new KeyEventArgs( Keys.Control | Keys.A ) );
+			Assert.Equal( txt.Text.Length, txt.SelectionLength );
+		}
+	}
+}
