@@ -82,7 +82,60 @@ namespace GuidTools.Tests
 			TextBox txt = Get<TextBox>( "txtShow" );
 			txt.Select( 0, 0 );
 			Raise( txt, "OnKeyDown", new KeyEventArgs( Keys.Control | Keys.A ) );
-			Assert.Equal( txt.Text.Length, txt.SelectionLength );
+			Assert.Equal( txt.Text, txt.SelectedText );
+		}
+		// 產生 12 個 GUID
+		private void CreateTwelve() {
+			form.Controls["txtAmount"].Text = "12";
+			Get<Button>( "btnDelete" ).PerformClick();
+		}
+
+		[Fact]
+		public void AmountMakesOneGuidALine() {
+			CreateTwelve();
+			string[] lines = Get<TextBox>( "txtShow" ).Lines;
+			Assert.Equal( 12, lines.Length );
+			foreach ( string line in lines ) {
+				Guid.ParseExact( line, Format() );
+			}
+			Assert.Equal( 12, Get<TextBox>( "txtCount" ).Lines.Length );
+		}
+
+		[Theory]
+		[InlineData( "0" )]
+		[InlineData( "x" )]
+		public void WrongAmountSetsError( string amount ) {
+			string before = Text( "txtShow" );
+			form.Controls["txtAmount"].Text = amount;
+			Get<Button>( "btnDelete" ).PerformClick();
+			Assert.Equal( before, Text( "txtShow" ) );
+			ErrorProvider erp = (ErrorProvider)typeof( GuidForm ).GetField( "erpError", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( form );
+			Assert.NotEqual( "", erp.GetError( form.Controls["txtAmount"] ) );
+		}
+
+		[Fact]
+		public void FormatChangesEveryLine() {
+			CreateTwelve();
+			ComboBox cbo = Get<ComboBox>( "cboFormat" );
+			for ( int i = cbo.Items.Count - 1; i >= 0; i-- ) {
+				cbo.SelectedIndex = i;
+				string[] lines = Get<TextBox>( "txtShow" ).Lines;
+				Assert.Equal( 12, lines.Length );
+				foreach ( string line in lines ) {
+					Guid.ParseExact( line, Format() );
+				}
+			}
+		}
+
+		[Fact]
+		public void RowBoxAndWheelSelectLine() {
+			CreateTwelve();
+			TextBox txt = Get<TextBox>( "txtShow" );
+			NumericUpDown nud = Get<NumericUpDown>( "nudRowTo" );
+			nud.Value = 5;
+			Assert.Equal( txt.Lines[4], txt.SelectedText );
+			Raise( txt, "OnMouseWheel", new MouseEventArgs( MouseButtons.None, 0, 0, 0, -120 ) );
+			Assert.Equal( 6, nud.Value );
 		}
 	}
 }

@@ -353,7 +353,7 @@ namespace GuidTools
 				if (stroutTxt == StringDecoder.Decode("")) {
 					stroutTxt = stroutTxt + System.Guid.NewGuid().ToString(this.strHex);
 				} else {
-					stroutTxt = stroutTxt + StringDecoder.Decode("") + System.Guid.NewGuid().ToString(this.strHex);
+					stroutTxt = stroutTxt + Environment.NewLine + System.Guid.NewGuid().ToString(this.strHex);
 				}
 				intInteger -= 1;
 			}
@@ -369,14 +369,14 @@ namespace GuidTools
 			string streTxt = StringDecoder.Decode("");
 			for ( int i = 0; i < tmpStr.Length; i++ ) {
 				string tmpTxt = tmpStr[i];
-				Guid tmpGuid = new Guid( tmpTxt.Replace( StringDecoder.Decode(""), StringDecoder.Decode("") ) );
+				Guid tmpGuid = new Guid( tmpTxt.Replace( Environment.NewLine, StringDecoder.Decode("") ) );
                 if (streTxt == StringDecoder.Decode(""))
                 {
 					streTxt = streTxt + tmpGuid.ToString(strHex);
                 }
                 else
                 {
-					streTxt = streTxt + StringDecoder.Decode("") + tmpGuid.ToString(strHex);
+					streTxt = streTxt + Environment.NewLine + tmpGuid.ToString(strHex);
                 }
 			}
 			AppendText ( streTxt );
@@ -457,7 +457,7 @@ namespace GuidTools
 				if( tmpTxt == StringDecoder.Decode("") ){
 					tmpTxt = string.Concat( tmpTxt, tmpCount ); //string ＋ int
 				} else {
-					tmpTxt = string.Concat( tmpTxt, StringDecoder.Decode(""), tmpCount );
+					tmpTxt = string.Concat( tmpTxt, Environment.NewLine, tmpCount );
 				}
 				countLines--;
 			}
