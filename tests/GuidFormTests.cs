@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using GuidTools;
 using Xunit;
 
 namespace GuidTools.Tests
@@ -90,14 +89,19 @@ namespace GuidTools.Tests
 			Get<Button>( "btnDelete" ).PerformClick();
 		}
 
-		[Fact]
-		public void AmountMakesOneGuidALine() {
-			CreateTwelve();
+		// 每行一個所選格式的 GUID
+		private void AssertTwelveGuids() {
 			string[] lines = Get<TextBox>( "txtShow" ).Lines;
 			Assert.Equal( 12, lines.Length );
 			foreach ( string line in lines ) {
 				Guid.ParseExact( line, Format() );
 			}
+		}
+
+		[Fact]
+		public void AmountMakesOneGuidALine() {
+			CreateTwelve();
+			AssertTwelveGuids();
 			Assert.Equal( 12, Get<TextBox>( "txtCount" ).Lines.Length );
 		}
 
@@ -119,11 +123,7 @@ namespace GuidTools.Tests
 			ComboBox cbo = Get<ComboBox>( "cboFormat" );
 			for ( int i = cbo.Items.Count - 1; i >= 0; i-- ) {
 				cbo.SelectedIndex = i;
-				string[] lines = Get<TextBox>( "txtShow" ).Lines;
-				Assert.Equal( 12, lines.Length );
-				foreach ( string line in lines ) {
-					Guid.ParseExact( line, Format() );
-				}
+				AssertTwelveGuids();
 			}
 		}
 
