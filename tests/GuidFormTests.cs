@@ -83,6 +83,7 @@ namespace GuidTools.Tests
 			Raise( txt, "OnKeyDown", new KeyEventArgs( Keys.Control | Keys.A ) );
 			Assert.Equal( txt.Text, txt.SelectedText );
 		}
+
 		// 產生 12 個 GUID
 		private void CreateTwelve() {
 			form.Controls["txtAmount"].Text = "12";
