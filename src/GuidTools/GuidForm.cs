@@ -348,6 +348,7 @@ namespace GuidTools
 				erpError.SetError( this.txtAmount, StringDecoder.Decode("數郈霟裪Хԣسܬ") + this.intTo ); //設定訊息
 				return; //離開類別
 			}
+			erpError.SetError( this.txtAmount, string.Empty ); //清除訊息
 			string stroutTxt = StringDecoder.Decode(""); //先清空
 			while (intInteger > 0) {
 				if (stroutTxt == StringDecoder.Decode("")) {
