@@ -51,18 +51,18 @@ namespace GuidTools.Tests
 		}
 
 		[Fact]
-		public void ClipboardButtonMakesNewGuidAndCopiesIt() {
+		public void NewButtonMakesNewGuidAndCopiesIt() {
 			string before = Text( "txtShow" );
-			Get<Button>( "btnClipboard" ).PerformClick();
+			Get<Button>( "btnNew" ).PerformClick();
 			Assert.NotEqual( before, Text( "txtShow" ) );
 			Guid.ParseExact( Text( "txtShow" ), Format() );
 			Assert.Equal( Text( "txtShow" ), Clipboard.GetText() );
 		}
 
 		[Fact]
-		public void CreateButtonCopiesShownText() {
+		public void ClipboardButtonCopiesShownText() {
 			Clipboard.SetText( "-" );
-			Get<Button>( "btnCreate" ).PerformClick();
+			Get<Button>( "btnClipboard" ).PerformClick();
 			Assert.Equal( Text( "txtShow" ), Clipboard.GetText() );
 		}
 
@@ -87,7 +87,7 @@ namespace GuidTools.Tests
 		// 產生 12 個 GUID
 		private void CreateTwelve() {
 			form.Controls["txtAmount"].Text = "12";
-			Get<Button>( "btnDelete" ).PerformClick();
+			Get<Button>( "btnCreate" ).PerformClick();
 		}
 
 		// 每行一個所選格式的 GUID
@@ -112,7 +112,7 @@ namespace GuidTools.Tests
 		public void WrongAmountSetsError( string amount ) {
 			string before = Text( "txtShow" );
 			form.Controls["txtAmount"].Text = amount;
-			Get<Button>( "btnDelete" ).PerformClick();
+			Get<Button>( "btnCreate" ).PerformClick();
 			Assert.Equal( before, Text( "txtShow" ) );
 			ErrorProvider erp = (ErrorProvider)typeof( GuidForm ).GetField( "erpError", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( form );
 			Assert.NotEqual( "", erp.GetError( form.Controls["txtAmount"] ) );

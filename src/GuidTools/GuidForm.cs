@@ -17,12 +17,12 @@ namespace GuidTools
 		private static extern bool ShowWindowAsync(IntPtr hWnd, int flags);
 		[DllImport("User32.dll", EntryPoint = "SetForegroundWindow")]
 		private static extern bool SetForegroundWindow(IntPtr hWnd);
-		private Button btnCreate;
+		private Button btnClipboard;
 		private TextBox txtAmount;
 		private ErrorProvider erpError;
 		private ToolTip ttpShow;
-		private Button btnClipboard;
-		private Button btnDelete;
+		private Button btnNew;
+		private Button btnCreate;
 		private CheckBox chkUppercase;
 		private Label lblAmount;
 		private Label lblDescription;
@@ -54,13 +54,13 @@ namespace GuidTools
 		#region Windows Form Designer generated code
 		private void InitializeComponent(){
 			this.components = new System.ComponentModel.Container();
-			this.btnDelete = new System.Windows.Forms.Button();
+			this.btnCreate = new System.Windows.Forms.Button();
 			this.txtShow = new System.Windows.Forms.TextBox();
 			this.txtAmount = new System.Windows.Forms.TextBox();
-			this.btnCreate = new System.Windows.Forms.Button();
+			this.btnClipboard = new System.Windows.Forms.Button();
 			this.erpError = new System.Windows.Forms.ErrorProvider();
 			this.ttpShow = new System.Windows.Forms.ToolTip(this.components);
-			this.btnClipboard = new System.Windows.Forms.Button();
+			this.btnNew = new System.Windows.Forms.Button();
 			this.chkUppercase = new System.Windows.Forms.CheckBox();
 			this.lblAmount = new System.Windows.Forms.Label();
 			this.lblDescription = new System.Windows.Forms.Label();
@@ -72,18 +72,18 @@ namespace GuidTools
 			((System.ComponentModel.ISupportInitialize)(this.nudRowTo)).BeginInit();
 			this.SuspendLayout();
 			// 
-			// btnDelete
+			// btnCreate
 			// 
-			this.btnDelete.Font = new System.Drawing.Font(StringDecoder.Decode("安乒"), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.btnDelete.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.erpError.SetIconAlignment(this.btnDelete, System.Windows.Forms.ErrorIconAlignment.BottomLeft);
-			this.btnDelete.Location = new System.Drawing.Point(304, 169);
-			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.Size = new System.Drawing.Size(48, 23);
-			this.btnDelete.TabIndex = 1;
-			this.btnDelete.Text = StringDecoder.Decode("甝挑");
-			this.ttpShow.SetToolTip(this.btnDelete, StringDecoder.Decode("炱僼眙愕уՖً݅"));
-			this.btnDelete.Click += new System.EventHandler(this.btnCreate_Click);
+			this.btnCreate.Font = new System.Drawing.Font(StringDecoder.Decode("安乒"), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.btnCreate.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.erpError.SetIconAlignment(this.btnCreate, System.Windows.Forms.ErrorIconAlignment.BottomLeft);
+			this.btnCreate.Location = new System.Drawing.Point(304, 169);
+			this.btnCreate.Name = "btnCreate";
+			this.btnCreate.Size = new System.Drawing.Size(48, 23);
+			this.btnCreate.TabIndex = 1;
+			this.btnCreate.Text = StringDecoder.Decode("甝挑");
+			this.ttpShow.SetToolTip(this.btnCreate, StringDecoder.Decode("炱僼眙愕уՖً݅"));
+			this.btnCreate.Click += new System.EventHandler(this.btnCreate_Click);
 			// 
 			// txtShow
 			// 
@@ -115,17 +115,17 @@ namespace GuidTools
 			this.txtAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.ttpShow.SetToolTip(this.txtAmount, StringDecoder.Decode("甛挓杲鋎"));
 			// 
-			// btnCreate
+			// btnClipboard
 			// 
-			this.btnCreate.Font = new System.Drawing.Font(StringDecoder.Decode("安乒"), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.erpError.SetIconAlignment(this.btnCreate, System.Windows.Forms.ErrorIconAlignment.BottomLeft);
-			this.btnCreate.Location = new System.Drawing.Point(304, 200);
-			this.btnCreate.Name = "btnCreate";
-			this.btnCreate.Size = new System.Drawing.Size(48, 23);
-			this.btnCreate.TabIndex = 2;
-			this.btnCreate.Text = StringDecoder.Decode("夏匷");
-			this.ttpShow.SetToolTip(this.btnCreate, "");
-			this.btnCreate.Click += new System.EventHandler(this.btnClipboard_Click);
+			this.btnClipboard.Font = new System.Drawing.Font(StringDecoder.Decode("安乒"), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.erpError.SetIconAlignment(this.btnClipboard, System.Windows.Forms.ErrorIconAlignment.BottomLeft);
+			this.btnClipboard.Location = new System.Drawing.Point(304, 200);
+			this.btnClipboard.Name = "btnClipboard";
+			this.btnClipboard.Size = new System.Drawing.Size(48, 23);
+			this.btnClipboard.TabIndex = 2;
+			this.btnClipboard.Text = StringDecoder.Decode("夏匷");
+			this.ttpShow.SetToolTip(this.btnClipboard, "");
+			this.btnClipboard.Click += new System.EventHandler(this.btnClipboard_Click);
 			// 
 			// erpError
 			// 
@@ -135,14 +135,14 @@ namespace GuidTools
 			// 
 			this.ttpShow.ShowAlways = true;
 			// 
-			// btnClipboard
+			// btnNew
 			// 
-			this.btnClipboard.Location = new System.Drawing.Point(304, 9);
-			this.btnClipboard.Name = "btnClipboard";
-			this.btnClipboard.Size = new System.Drawing.Size(48, 23);
-			this.btnClipboard.TabIndex = 4;
-			this.btnClipboard.Text = StringDecoder.Decode("南晠");
-			this.btnClipboard.Click += new System.EventHandler(this.HandleBtnDeleteClick);
+			this.btnNew.Location = new System.Drawing.Point(304, 9);
+			this.btnNew.Name = "btnNew";
+			this.btnNew.Size = new System.Drawing.Size(48, 23);
+			this.btnNew.TabIndex = 4;
+			this.btnNew.Text = StringDecoder.Decode("南晠");
+			this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
 			// 
 			// chkUppercase
 			// 
@@ -250,9 +250,9 @@ namespace GuidTools
 			this.Controls.Add(this.txtAmount);
 			this.Controls.Add(this.lblAmount);
 			this.Controls.Add(this.chkUppercase);
+			this.Controls.Add(this.btnNew);
 			this.Controls.Add(this.btnClipboard);
 			this.Controls.Add(this.btnCreate);
-			this.Controls.Add(this.btnDelete);
 			this.Controls.Add(this.txtShow);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
 			this.KeyPreview = true;
@@ -326,7 +326,7 @@ namespace GuidTools
 		}
 
 		// 產生新 GUID 並複製到剪貼簿
-		private void HandleBtnDeleteClick( object sender, EventArgs e ) {
+		private void btnNew_Click( object sender, EventArgs e ) {
 			this.txtShow.Text = System.Guid.NewGuid().ToString(strHex);
 			AppendText( this.txtShow.Text );
 			Clipboard.SetDataObject( this.txtShow.Text, true );
