@@ -99,7 +99,7 @@ namespace GuidTools
 			this.txtShow.TabIndex = 3;
 			this.txtShow.Text = "";
 			this.txtShow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEditKeyDown);
-			this.txtShow.TextChanged += new System.EventHandler(this.eventHandler);
+			this.txtShow.TextChanged += new System.EventHandler(this.txtShow_TextChanged);
 			this.txtShow.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.txtShow_MouseWheel);
 			// 
 			// txtAmount
@@ -328,12 +328,12 @@ namespace GuidTools
 		// 產生新 GUID 並複製到剪貼簿
 		private void btnNew_Click( object sender, EventArgs e ) {
 			this.txtShow.Text = System.Guid.NewGuid().ToString(strHex);
-			AppendText( this.txtShow.Text );
+			ShowText( this.txtShow.Text );
 			Clipboard.SetDataObject( this.txtShow.Text, true );
 		}
 		// 小寫／大寫選項
 		private void chkUppercase_CheckedChanged( object sender, EventArgs e ) {
-			AppendText( this.txtShow.Text );
+			ShowText( this.txtShow.Text );
 		}
 		// 建立 GUID
 		private void btnCreate_Click( object sender, EventArgs e ) {
@@ -358,7 +358,7 @@ namespace GuidTools
 				}
 				intInteger -= 1;
 			}
-			AppendText( stroutTxt );
+			ShowText( stroutTxt );
 		}
 		//格式
 		private void cboFormat_SelectedIndexChanged( object sender, EventArgs e ) {
@@ -380,7 +380,7 @@ namespace GuidTools
 					streTxt = streTxt + Environment.NewLine + tmpGuid.ToString(strHex);
                 }
 			}
-			AppendText ( streTxt );
+			ShowText ( streTxt );
 		}
 
 		// 複製到剪貼簿
@@ -423,12 +423,12 @@ namespace GuidTools
 			}
 		}
 		//行數位變化
-		private void eventHandler(object sender, System.EventArgs e) {
-			AppendLine ();
+		private void txtShow_TextChanged(object sender, System.EventArgs e) {
+			NumberLines ();
 		}
-		//selectSelect
+		//選取行
 		private void nudRowTo_Click(object sender, System.EventArgs e) {
-			SelectSelect( true );
+			SelectRow( true );
 		}
 
 		// 判斷是否為數字
@@ -436,7 +436,7 @@ namespace GuidTools
 			return Regex.IsMatch( value, StringDecoder.Decode("[Řɧ̩Х") );
 		}
 		// 依大小寫排列
-		private void AppendText( string tmpStr ) {
+		private void ShowText( string tmpStr ) {
 			bool isCheck = this.chkUppercase.Checked;
 			while( isCheck ){ //小寫轉大寫
 				this.txtShow.Text = tmpStr.ToUpper();
@@ -446,10 +446,10 @@ namespace GuidTools
 				this.txtShow.Text = tmpStr.ToLower();
 				break;
 			}
-			SelectSelect ( false );
+			SelectRow ( false );
 		}
 		// 產生行號
-		private void AppendLine() {
+		private void NumberLines() {
 			int countLines = this.txtShow.Lines.Length;
 			int tmpCount = 0;
 			string tmpTxt = StringDecoder.Decode("");
@@ -466,7 +466,7 @@ namespace GuidTools
 			this.nudRowTo.Maximum = tmpCount;
 		}
 		//判斷選取值
-		private void SelectSelect( bool tmpFocus ) {
+		private void SelectRow( bool tmpFocus ) {
 			try {
 				int intRow = 0;
 				while(IsNumeric( this.nudRowTo.Value.ToString() )) { //數字
