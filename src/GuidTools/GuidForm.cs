@@ -33,8 +33,8 @@ namespace GuidTools
 		private TextBox txtCount;
 		private Label lblCount;
 		private NumericUpDown nudRowTo;
-		private string[] str_use = { StringDecoder.Decode("樨晡"), StringDecoder.Decode("旡"), StringDecoder.Decode("尌揮凶"), StringDecoder.Decode("夤揮凶") };
-		private string[] strchar_use = { StringDecoder.Decode("E"), StringDecoder.Decode("O"), StringDecoder.Decode("Q"), StringDecoder.Decode("C") };
+		private string[] strFormatNames = { StringDecoder.Decode("樨晡"), StringDecoder.Decode("旡"), StringDecoder.Decode("尌揮凶"), StringDecoder.Decode("夤揮凶") };
+		private string[] strFormats = { StringDecoder.Decode("E"), StringDecoder.Decode("O"), StringDecoder.Decode("Q"), StringDecoder.Decode("C") };
 		private string strHex;
 		private int intTo = 9999;
 
@@ -312,9 +312,8 @@ namespace GuidTools
 				this.lblDescription.Text = strTitle + StringDecoder.Decode("!") + myVersion.ToString();
 
 				int i=0;
-				for( i = 0; i < (strchar_use.Length); i++ ) {
-					ComboItem tmpValue = new ComboItem( str_use[i], strchar_use[i] );
-					this.cboFormat.Items.Add( tmpValue );
+				for( i = 0; i < (strFormats.Length); i++ ) {
+					this.cboFormat.Items.Add( new ComboItem( strFormatNames[i], strFormats[i] ) );
 				}
 				this.cboFormat.DisplayMember=StringDecoder.Decode("Hŧɸ");
 				this.cboFormat.ValueMember=StringDecoder.Decode("");
@@ -362,7 +361,7 @@ namespace GuidTools
 		}
 		//格式
 		private void cboFormat_SelectedIndexChanged( object sender, EventArgs e ) {
-			strHex = ((ComboItem)cboFormat.SelectedItem).Value.ToString();
+			strHex = ((ComboItem)cboFormat.SelectedItem).Value;
 			String[] tmpStr = this.txtShow.Lines;
 			if ( tmpStr.Length < 1 ) {
 				return;
@@ -387,9 +386,7 @@ namespace GuidTools
 		private void btnClipboard_Click( object sender, EventArgs e ) {
 			bool isTF = this.txtShow.Text.Trim() != StringDecoder.Decode("");
 			while(isTF){ //由真而假
-				string strSendText = this.txtShow.Text;
-				bool SendBool = true;
-				Clipboard.SetDataObject( strSendText, SendBool );
+				Clipboard.SetDataObject( this.txtShow.Text, true );
 				erpError.Dispose(); //總是明示
 				return;
 			}
